@@ -618,8 +618,16 @@ namespace WinPing
 		}
 	
 	
+	// Mono's controls must be changed on the window's thread, so the ping thread hands its
+	// control work over with Invoke and keeps only the lookups, Send and Sleep for itself.
+	void UI(MethodInvoker work)
+		{
+		if (InvokeRequired) Invoke(work); else work();
+		}
+	
 	public void Run_Ping()
 		{
+		UI(delegate {
 		this.Text = "WinPing";
 		
 		//clear Collections for Graph
@@ -682,6 +690,7 @@ namespace WinPing
 		
   		//new hostname
     	hostname = comboBox_HostName.Text.ToLower().Trim();
+		});
     	
     	//check IP if hostname is not null
     	if (hostname != "")
@@ -697,12 +706,13 @@ namespace WinPing
     			}
     		 catch
 	    		 {
+	    		 UI(delegate {
 	    		 textBox_Out.Text +="\r\nInvalid Input Format.\r\nPlease enter a Web address, a IP address or a domain name:\r\ne.g. http://www.google.com, google.com\r\n200.181.196.95 (IPv4), [2002::4a7d:e650] (IPv6)";
 			   	 current_time_start = false;
 			   	 textBox_Out.Focus();
 			   	 textBox_Out.Text += "\r\n";
 		   	  	 line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);
-		   	  	 firstchar = textBox_Out.GetFirstCharIndexFromLine(line); 
+		   	  	 firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; 
 		   	  	 textBox_Out.SelectionStart = firstchar;
 			     textBox_Out.ScrollToCaret();
 			     if (!run_multiPing)
@@ -713,9 +723,11 @@ namespace WinPing
 			    	button_Options.Enabled = true;
 			    	}
 			    _button_Ping = "Ping"; 
+			    });
 			    return;
 	    		 }
     		}
+		UI(delegate {
     	// Host names are cut to 126 characters before any lookup.
     	if (hostname.Length > 126)
     		{
@@ -801,13 +813,14 @@ namespace WinPing
 			}
 		textBox_Out.Text += "\r\nping:  " + hostname;
  		line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-  		firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+  		firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
   		textBox_Out.SelectionStart = firstchar;
 	    textBox_Out.ScrollToCaret();
 	    textBox_Out.Refresh();
    		
 		//Resolve the IP address or the hostname and get the country
 		hostname = comboBox_HostName.Text; 
+		});
    		// hostname is read back from the combo box, so an IPv6 literal keeps its brackets from
    		// here on.
    		try
@@ -820,6 +833,7 @@ namespace WinPing
       			IPHostEntry PC = Dns.GetHostEntry(hostname); 
       			ipa = PC.AddressList[0];
       			str_resolve = ipa.ToString();
+	   			UI(delegate {
 	   			textBox_Out.Text += hostname;
 	   			if (! show_All_IP)
 	    			{
@@ -832,6 +846,7 @@ namespace WinPing
 		   				textBox_Out.Text += "  ( " + address.ToString() + " )";
 		   				}
 	   				}
+	   			});
 	   			}
 	   		
 	   		else if (hostname != "0.0.0.0" && hostname != "::")
@@ -845,7 +860,9 @@ namespace WinPing
 	   					{
 	   					// ip_hostname caches reverse lookups of literal addresses. An empty value
 	   					// means the lookup gave no other name, so nothing is shown.
+	   					UI(delegate {
 	   					textBox_Out.Text += "  ( " + ip_hostname[hostname] + " )";
+	   					});
 	   					str_resolve = ip_hostname[hostname];
 	   					}
    					if (ipv4)
@@ -869,6 +886,7 @@ namespace WinPing
 		      			ipa = PC.AddressList[0];
 		      			hostname = ipa.ToString();
 
+		      			UI(delegate {
 		      			if (! show_All_IP)
 			    			{
 			    			textBox_Out.Text += "  ( " + hostname + " )";
@@ -880,6 +898,7 @@ namespace WinPing
 				   				textBox_Out.Text += "  ( " + address.ToString() + " )";
 				   				}
 			   				}
+			   			});
 	      		
 	   					str_resolve = hostname;
 	      				}
@@ -900,7 +919,9 @@ namespace WinPing
 		      				// later runs skip both the lookup and the display.
 		      				if (hostname != PC.HostName)
 		      					{
+		      					UI(delegate {
 		      					textBox_Out.Text += "  ( " + PC.HostName + " )";
+		      					});
 		      					str_resolve = PC.HostName;
 		      					if (! ip_hostname.ContainsKey(hostname))
 		      						{
@@ -937,8 +958,9 @@ namespace WinPing
 		  					}
    						}
    					}
+	  		UI(delegate {
 	  		line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-      		firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+      		firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
       		textBox_Out.SelectionStart = firstchar;
 		    textBox_Out.ScrollToCaret();
 
@@ -949,21 +971,23 @@ namespace WinPing
   				textBox_Out.Text += "\r\n" + GetCountry(ipa);
   				}
    			line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-  			firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+  			firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
   			textBox_Out.SelectionStart = firstchar;
 	    	textBox_Out.ScrollToCaret();
 		    // The header is kept so the infinite-loop summary can write it again after the text
 		    // box has been cleared.
 		    str_header = textBox_Out.Text;
+		    });
 	    	}
 	   	catch
 	   		{
+	   		UI(delegate {
    		   	current_time_start = false;
 		   	textBox_Out.Text +="\r\nUnknown host";
 		   	textBox_Out.Focus();
 		   	textBox_Out.Text += "\r\n";
 	   	  	line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);
-	   	  	firstchar = textBox_Out.GetFirstCharIndexFromLine(line); 
+	   	  	firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; 
 	   	  	textBox_Out.SelectionStart = firstchar;
 		    textBox_Out.ScrollToCaret();
 		    if (!run_multiPing)
@@ -974,6 +998,7 @@ namespace WinPing
 		    	button_Options.Enabled = true;
 		    	}
 		    _button_Ping = "Ping"; 
+		    });
 		    return;
 	   		}
 				
@@ -993,6 +1018,7 @@ namespace WinPing
 			   			// Every 100 pings the output is saved (when Auto is checked) and the text
 			   			// box is cleared, so it holds about 100 lines at most. The count % 100
 			   			// check in Ping trims the graph lists at the same points.
+			   			UI(delegate {
 			   			if (count != 0 && count % 100 == 0)
 			   				{
 			   				if (tooFast && msgCPU)
@@ -1016,10 +1042,12 @@ namespace WinPing
 			   					textBox_Out.Text = "";
 			   					textBox_Out.Refresh();
 			   				}
+			   			});
 				   		Ping(hostname);
 			   			}
 			   		catch
 				   		{
+				   		UI(delegate {
 						current_time_start = false;
 				   		textBox_Out.Text += "\r\n";
 				   		button_Ping.Text = "Ping";
@@ -1027,14 +1055,17 @@ namespace WinPing
 				   		button_Ping.Refresh();
 				   		button_Options.Enabled = true;
 				   		_button_Ping = "Ping"; 
+				   		});
 				   		return;
 				   		}
+					UI(delegate {
 					textBox_Out.Focus();
 			  	 	line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);
-			   	  	firstchar = textBox_Out.GetFirstCharIndexFromLine(line); 
+			   	  	firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; 
 			  	  	textBox_Out.SelectionStart = firstchar;
 			    	textBox_Out.ScrollToCaret();
 			    	textBox_Out.Refresh();
+			    	});
 		    		count++;
 					}
     			return;
@@ -1046,6 +1077,7 @@ namespace WinPing
 					{
 			   		try
 					   	{
+			   			UI(delegate {
 			   			if (count != 0 && count % 100 == 0)
 			   				{
 			   				if (tooFast && msgCPU)
@@ -1066,10 +1098,12 @@ namespace WinPing
 			   					textBox_Out.Text = "";
 			   					textBox_Out.Refresh();
 				   				}
+			   			});
 				   		Ping(hostname);
 			   			}
 			   		catch
 					   	{
+					   	UI(delegate {
 						current_time_start = false;
 				   		textBox_Out.Text += "\r\n";
 				   		button_Ping.Text = "Ping";
@@ -1077,16 +1111,20 @@ namespace WinPing
 				   		button_Ping.Refresh();
 				   		button_Options.Enabled = true;
 				   		_button_Ping = "Ping";
+				   		});
 				   		break;
 				   		}
+					UI(delegate {
 					textBox_Out.Focus();
 			  	 	line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);
-			   	  	firstchar = textBox_Out.GetFirstCharIndexFromLine(line); 
+			   	  	firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; 
 			  	  	textBox_Out.SelectionStart = firstchar;
 			    	textBox_Out.ScrollToCaret();
 			    	textBox_Out.Refresh();
+			    	});
 		    		count++;
 					}
+				UI(delegate {
 				current_time_start = false;
 				textBox_Out.Focus();
 		    	time_stop = System.DateTime.Now;
@@ -1136,7 +1174,7 @@ namespace WinPing
 		    		Math.Round(average, decim, MidpointRounding.AwayFromZero)) + " ms\r\n";
 		    		}
 				line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-		  		firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+		  		firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
 		  		textBox_Out.SelectionStart = firstchar;
 			    textBox_Out.ScrollToCaret();
 			    textBox_Out.Refresh();
@@ -1146,6 +1184,7 @@ namespace WinPing
 	   	 		button_Ping.Refresh();
 	   	 		button_Options.Enabled = true;
 	   	 		_button_Ping = "Ping";
+	   	 		});
 				}
 			} //end of if (infiniteLoop)
 			//--------------------------------------------------------
@@ -1160,6 +1199,7 @@ namespace WinPing
 		   			}
 		   		catch
 			   		{
+			   		UI(delegate {
 					current_time_start = false;
 			   		textBox_Out.Text += "\r\n";
 			   		button_Ping.Text = "Ping";
@@ -1167,16 +1207,20 @@ namespace WinPing
 			   		button_Ping.Refresh();
 			   		button_Options.Enabled = true;
 			   		_button_Ping = "Ping";
+			   		});
 			   		break;
 			   		}
+				UI(delegate {
 				textBox_Out.Focus();
 		  	 	line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);
-		   	  	firstchar = textBox_Out.GetFirstCharIndexFromLine(line); 
+		   	  	firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; 
 		  	  	textBox_Out.SelectionStart = firstchar;
 		    	textBox_Out.ScrollToCaret();
 		    	textBox_Out.Refresh();
+		    	});
 	     		count++;
 				}
+			UI(delegate {
 			current_time_start = false;
 			textBox_Out.Focus();
 	   		time_stop = System.DateTime.Now;
@@ -1223,7 +1267,7 @@ namespace WinPing
 				textBox_Out.Text += "\r\n";
 				}
 		   	line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-	  		firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+	  		firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
 	  		textBox_Out.SelectionStart = firstchar;
 		    textBox_Out.ScrollToCaret();
 		    if (!run_multiPing)
@@ -1234,6 +1278,7 @@ namespace WinPing
 	    		button_Options.Enabled = true;
 	    		_button_Ping = "Ping";
 	    		}
+	    	});
 	    	}//end of no infinite loop
 		}//end of RunPing()
 			
@@ -1288,6 +1333,7 @@ namespace WinPing
 	   	// The host goes to Send as passed; brackets are stripped afterwards, only for the text
 	   	// shown.
 	   	PingReply reply = pingSender.Send(host, timeout, buffer, options);
+	   	UI(delegate {
    		//if only the timedout to come, indicate the host name !
    		host = host.Replace("[","");
 	   	host = host.Replace("]","");
@@ -1347,13 +1393,13 @@ namespace WinPing
 		   			if (showAverage && infiniteLoop && realTimeAverage)
 		   				{
 		   				//show real-time average only for Infinite Loop mode
-		   				textBox_Out.Text += String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl 
+		   				textBox_Out.AppendText(String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl 
 		   				+ " ; Average: " + String.Format("{0:F" + decim + "}",
-	   					Math.Round(average, decim, MidpointRounding.AwayFromZero)) + " ms" + str_time;
+	   					Math.Round(average, decim, MidpointRounding.AwayFromZero)) + " ms" + str_time);
 		   				}
 		   			else
 		   				{
-		   				textBox_Out.Text += String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl + str_time;
+		   				textBox_Out.AppendText(String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl + str_time);
 		   				}
 	   				}
 		   		else 
@@ -1361,20 +1407,20 @@ namespace WinPing
 		   			if (showAverage && infiniteLoop && realTimeAverage)
 		   				{
 		   				//show real-time average only for Infinite Loop mode
-		   				textBox_Out.Text += "\r\n" + String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl
+		   				textBox_Out.AppendText("\r\n" + String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl
 	   				 + " ; Average: " + String.Format("{0:F" + decim + "}",
-	   					Math.Round(average, decim, MidpointRounding.AwayFromZero)) + " ms" + str_time;
+	   					Math.Round(average, decim, MidpointRounding.AwayFromZero)) + " ms" + str_time);
 		   				}
 		   			else
 		   				{
-		   				textBox_Out.Text += "\r\n" + String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl + str_time;
+		   				textBox_Out.AppendText("\r\n" + String.Format("{0, -4}", count + 1) + "  Reply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime) + " ms" + bytes + ttl + str_time);
 		   				}  
 	   				}
 	   			}
 	   		else
 	   			{
-		   		textBox_Out.Text += "\r\nReply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime)
-		   		+ " ms" + bytes + ttl + str_time;
+		   		textBox_Out.AppendText("\r\nReply from " + host + " in " + String.Format("{0, 3}", reply.RoundtripTime)
+		   		+ " ms" + bytes + ttl + str_time);
 				}
 			}
     	else
@@ -1499,17 +1545,18 @@ namespace WinPing
 				{
 		   		if (textBox_Out.Text == "")
 		   			{
-			   		textBox_Out.Text += String.Format("{0, -4}", count + 1) + "  " + str_reply;
+			   		textBox_Out.AppendText(String.Format("{0, -4}", count + 1) + "  " + str_reply);
 				   	}
 			   	else
 			   		{
-			   	textBox_Out.Text += "\r\n" + String.Format("{0, -4}", count + 1) + "  " + str_reply;
+			   	textBox_Out.AppendText("\r\n" + String.Format("{0, -4}", count + 1) + "  " + str_reply);
 			   		}
 			   	return;
 				}
 				
-	   		textBox_Out.Text += "\r\n" + str_reply;
+	   		textBox_Out.AppendText("\r\n" + str_reply);
 			}
+		});
 		}
 
 		void button_About_Click(object sender, EventArgs e)
@@ -1597,8 +1644,10 @@ namespace WinPing
 					// Run_Ping reads its host from the combo box, so each name is placed there
 					// first. run_multiPing keeps Run_Ping from resetting the Ping button between
 					// hosts.
+					UI(delegate {
 					comboBox_HostName.Text = name;
 					this.Refresh();
+					});
 					Run_Ping();
 					// There is no pause after the last host: i counts the hosts still to run.
 					if (i > 1)
@@ -1614,6 +1663,7 @@ namespace WinPing
 		   		int Length = str_duration.Length;
 			   	str_duration = str_duration.Substring(0, Length - 4); 	
 		 		string time = "";
+		 		UI(delegate {
 		  	 	if (multiping_duration)
 		   			{
 		   			time = "\r\n" + time_start_multiping.ToString() + " --> "+ time_stop_multiping.ToString()
@@ -1621,19 +1671,22 @@ namespace WinPing
 		    		textBox_Out.Text += time + "\r\n\r\n";
 		   			}
 		   		line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-	  	 		firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+	  	 		firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
 	  			textBox_Out.SelectionStart = firstchar;
 		    	textBox_Out.ScrollToCaret();
+		    	});
 				}
 			catch {}
 			finally
 				{
+				UI(delegate {
 				run_multiPing = false;
 				button_Ping.Text = "Ping";
 	    		toolTip1.SetToolTip(this.button_Ping, "Runs ping");
 	    		button_Ping.Refresh();
 	    		button_Options.Enabled = true;
 	    		_button_Ping = "Ping";
+	    		});
 				}
 			}
 		
@@ -1744,7 +1797,7 @@ namespace WinPing
 				}
 				
      		line = textBox_Out.GetLineFromCharIndex(textBox_Out.TextLength);//get the last row of the text in the textbox
-			firstchar = textBox_Out.GetFirstCharIndexFromLine(line); //here I am getting the first character of the last row 
+			firstchar = textBox_Out.Text.LastIndexOf('\n') + 1; //here I am getting the first character of the last row 
 			textBox_Out.SelectionStart = firstchar;
 		    textBox_Out.ScrollToCaret();
 		    textBox_Out.Refresh();
