@@ -202,6 +202,7 @@ namespace WinPing
     	
     	//Ping Object
     	Ping pingSender = null;
+    	static bool monoRawPing = Equals(typeof(Ping).GetField("canSendPrivileged", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null), true);
     	
     	//IP Address
     	IPAddress ipa =  null;
@@ -1332,6 +1333,9 @@ namespace WinPing
 	   	byte[] buffer = Encoding.ASCII.GetBytes (data);
 	   	// The host goes to Send as passed; brackets are stripped afterwards, only for the text
 	   	// shown.
+	   	// Mono's own ICMP socket sends IPv4 only, so there an IPv6 host goes through the ping
+	   	// command. .NET Framework has no such field and is left alone.
+	   	if (monoRawPing) typeof(Ping).GetField("canSendPrivileged", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ! host.Contains(":"));
 	   	PingReply reply = pingSender.Send(host, timeout, buffer, options);
 	   	UI(delegate {
    		//if only the timedout to come, indicate the host name !
