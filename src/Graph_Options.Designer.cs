@@ -214,7 +214,7 @@ namespace WinPing
 			this.button_Load1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load1.Location = new System.Drawing.Point(157, 4);
 			this.button_Load1.Name = "button_Load1";
-			this.button_Load1.Size = new System.Drawing.Size(44, 18);
+			this.button_Load1.Size = new System.Drawing.Size(44, 20);
 			this.button_Load1.TabIndex = 10;
 			this.button_Load1.Text = "Load...";
 			this.button_Load1.UseVisualStyleBackColor = true;
@@ -240,7 +240,7 @@ namespace WinPing
 			this.button_Color1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color1.Location = new System.Drawing.Point(107, 4);
 			this.button_Color1.Name = "button_Color1";
-			this.button_Color1.Size = new System.Drawing.Size(44, 18);
+			this.button_Color1.Size = new System.Drawing.Size(44, 20);
 			this.button_Color1.TabIndex = 9;
 			this.button_Color1.Text = "Color...";
 			this.button_Color1.UseVisualStyleBackColor = true;
@@ -293,7 +293,7 @@ namespace WinPing
 			this.button_Color2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color2.Location = new System.Drawing.Point(107, 28);
 			this.button_Color2.Name = "button_Color2";
-			this.button_Color2.Size = new System.Drawing.Size(44, 18);
+			this.button_Color2.Size = new System.Drawing.Size(44, 20);
 			this.button_Color2.TabIndex = 13;
 			this.button_Color2.Text = "Color...";
 			this.button_Color2.UseVisualStyleBackColor = true;
@@ -304,7 +304,7 @@ namespace WinPing
 			this.button_Load2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load2.Location = new System.Drawing.Point(157, 28);
 			this.button_Load2.Name = "button_Load2";
-			this.button_Load2.Size = new System.Drawing.Size(44, 18);
+			this.button_Load2.Size = new System.Drawing.Size(44, 20);
 			this.button_Load2.TabIndex = 14;
 			this.button_Load2.Text = "Load...";
 			this.button_Load2.UseVisualStyleBackColor = true;
@@ -336,7 +336,7 @@ namespace WinPing
 			this.button_Color3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color3.Location = new System.Drawing.Point(107, 52);
 			this.button_Color3.Name = "button_Color3";
-			this.button_Color3.Size = new System.Drawing.Size(44, 18);
+			this.button_Color3.Size = new System.Drawing.Size(44, 20);
 			this.button_Color3.TabIndex = 17;
 			this.button_Color3.Text = "Color...";
 			this.button_Color3.UseVisualStyleBackColor = true;
@@ -347,7 +347,7 @@ namespace WinPing
 			this.button_Load3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load3.Location = new System.Drawing.Point(157, 52);
 			this.button_Load3.Name = "button_Load3";
-			this.button_Load3.Size = new System.Drawing.Size(44, 18);
+			this.button_Load3.Size = new System.Drawing.Size(44, 20);
 			this.button_Load3.TabIndex = 18;
 			this.button_Load3.Text = "Load...";
 			this.button_Load3.UseVisualStyleBackColor = true;
@@ -379,7 +379,7 @@ namespace WinPing
 			this.button_Color4.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color4.Location = new System.Drawing.Point(107, 76);
 			this.button_Color4.Name = "button_Color4";
-			this.button_Color4.Size = new System.Drawing.Size(44, 18);
+			this.button_Color4.Size = new System.Drawing.Size(44, 20);
 			this.button_Color4.TabIndex = 21;
 			this.button_Color4.Text = "Color...";
 			this.button_Color4.UseVisualStyleBackColor = true;
@@ -390,7 +390,7 @@ namespace WinPing
 			this.button_Load4.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load4.Location = new System.Drawing.Point(157, 76);
 			this.button_Load4.Name = "button_Load4";
-			this.button_Load4.Size = new System.Drawing.Size(44, 18);
+			this.button_Load4.Size = new System.Drawing.Size(44, 20);
 			this.button_Load4.TabIndex = 22;
 			this.button_Load4.Text = "Load...";
 			this.button_Load4.UseVisualStyleBackColor = true;
@@ -422,7 +422,7 @@ namespace WinPing
 			this.button_Color5.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color5.Location = new System.Drawing.Point(107, 100);
 			this.button_Color5.Name = "button_Color5";
-			this.button_Color5.Size = new System.Drawing.Size(44, 18);
+			this.button_Color5.Size = new System.Drawing.Size(44, 20);
 			this.button_Color5.TabIndex = 25;
 			this.button_Color5.Text = "Color...";
 			this.button_Color5.UseVisualStyleBackColor = true;
@@ -433,7 +433,7 @@ namespace WinPing
 			this.button_Load5.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load5.Location = new System.Drawing.Point(157, 100);
 			this.button_Load5.Name = "button_Load5";
-			this.button_Load5.Size = new System.Drawing.Size(44, 18);
+			this.button_Load5.Size = new System.Drawing.Size(44, 20);
 			this.button_Load5.TabIndex = 26;
 			this.button_Load5.Text = "Load...";
 			this.button_Load5.UseVisualStyleBackColor = true;
@@ -465,7 +465,7 @@ namespace WinPing
 			this.button_Color6.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color6.Location = new System.Drawing.Point(107, 124);
 			this.button_Color6.Name = "button_Color6";
-			this.button_Color6.Size = new System.Drawing.Size(44, 18);
+			this.button_Color6.Size = new System.Drawing.Size(44, 20);
 			this.button_Color6.TabIndex = 29;
 			this.button_Color6.Text = "Color...";
 			this.button_Color6.UseVisualStyleBackColor = true;
@@ -476,7 +476,7 @@ namespace WinPing
 			this.button_Load6.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load6.Location = new System.Drawing.Point(157, 124);
 			this.button_Load6.Name = "button_Load6";
-			this.button_Load6.Size = new System.Drawing.Size(44, 18);
+			this.button_Load6.Size = new System.Drawing.Size(44, 20);
 			this.button_Load6.TabIndex = 30;
 			this.button_Load6.Text = "Load...";
 			this.button_Load6.UseVisualStyleBackColor = true;
@@ -508,7 +508,7 @@ namespace WinPing
 			this.button_Color7.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color7.Location = new System.Drawing.Point(107, 148);
 			this.button_Color7.Name = "button_Color7";
-			this.button_Color7.Size = new System.Drawing.Size(44, 18);
+			this.button_Color7.Size = new System.Drawing.Size(44, 20);
 			this.button_Color7.TabIndex = 33;
 			this.button_Color7.Text = "Color...";
 			this.button_Color7.UseVisualStyleBackColor = true;
@@ -519,7 +519,7 @@ namespace WinPing
 			this.button_Load7.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load7.Location = new System.Drawing.Point(157, 148);
 			this.button_Load7.Name = "button_Load7";
-			this.button_Load7.Size = new System.Drawing.Size(44, 18);
+			this.button_Load7.Size = new System.Drawing.Size(44, 20);
 			this.button_Load7.TabIndex = 34;
 			this.button_Load7.Text = "Load...";
 			this.button_Load7.UseVisualStyleBackColor = true;
@@ -551,7 +551,7 @@ namespace WinPing
 			this.button_Color8.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Color8.Location = new System.Drawing.Point(107, 172);
 			this.button_Color8.Name = "button_Color8";
-			this.button_Color8.Size = new System.Drawing.Size(44, 18);
+			this.button_Color8.Size = new System.Drawing.Size(44, 20);
 			this.button_Color8.TabIndex = 37;
 			this.button_Color8.Text = "Color...";
 			this.button_Color8.UseVisualStyleBackColor = true;
@@ -562,7 +562,7 @@ namespace WinPing
 			this.button_Load8.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.button_Load8.Location = new System.Drawing.Point(157, 172);
 			this.button_Load8.Name = "button_Load8";
-			this.button_Load8.Size = new System.Drawing.Size(44, 18);
+			this.button_Load8.Size = new System.Drawing.Size(44, 20);
 			this.button_Load8.TabIndex = 38;
 			this.button_Load8.Text = "Load...";
 			this.button_Load8.UseVisualStyleBackColor = true;

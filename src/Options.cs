@@ -1354,8 +1354,10 @@ namespace WinPing
 		  {
 		 	try
 			{				
-				 string [] txt = new string[1];
+				 string [] txt = new string[2];
                  txt[0] = "\r\n";
+                 // Mono's text box ends a typed line with "\n" alone.
+                 txt[1] = "\n";
 				 // Splits at most 1000 times; with a longer list the 1000th element holds the rest
 				 // of the text. Blank lines are dropped.
 				 multi_list = (string[])textBox_URL.Text.Split(txt,1000,StringSplitOptions.RemoveEmptyEntries); 				
@@ -1932,12 +1934,12 @@ namespace WinPing
 			// Nothing to replace without a file and at least one old name.
 			if (textBox_Old_Countries.Text == "") return;
             
-			// The trailing "\r\n" makes both boxes end the same way, so their Lines counts can be
-			// compared one to one.
-			if (!textBox_Old_Countries.Text.EndsWith("\r\n"))
+			// A trailing line break makes both boxes end the same way, so their Lines counts can be
+			// compared one to one. Mono's text box ends a typed line with "\n" alone.
+			if (!textBox_Old_Countries.Text.EndsWith("\n"))
                 textBox_Old_Countries.Text = textBox_Old_Countries.Text + "\r\n";
                 
-			if (!textBox_New_Countries.Text.EndsWith("\r\n")) 
+			if (!textBox_New_Countries.Text.EndsWith("\n")) 
 			    textBox_New_Countries.Text = textBox_New_Countries.Text + "\r\n";
  			
             // Old and new names are paired by line position, so the counts must match or the pairs

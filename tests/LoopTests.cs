@@ -121,10 +121,16 @@ namespace WinPing.Tests
 		{
 			using (Form1 f = Ui.Start())
 			{
-				Form1.multiPing = true;
-				Form1.multi_list = new[] { "127.0.0.1", "localhost", "[::1]" };
-				Ui.OnDialog<Options>(o => Ui.Get<Button>(o, "button_OK").PerformClick());
+				// Typed lines end with "\n" alone in Mono's text box.
+				Action done = Ui.OnDialog<Options>(o =>
+				{
+					Ui.Get<CheckBox>(o, "checkBox_MultiPing").Checked = true;
+					Ui.TypeInto(Ui.Get<TextBox>(o, "textBox_URL"), "127.0.0.1\nlocalhost\n\n[::1]");
+					Ui.Get<Button>(o, "button_OK").PerformClick();
+				});
 				Ui.Get<Button>(f, "button_Options").PerformClick();
+				done();
+				Assert.Equal(new[] { "127.0.0.1", "localhost", "[::1]" }, Form1.multi_list);
 				Assert.Equal("Stop", Ui.Get<Button>(f, "button_Ping").Text);
 				Ui.Until(() => Idle(f));
 				string text = Ui.Out(f);

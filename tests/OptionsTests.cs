@@ -208,8 +208,9 @@ namespace WinPing.Tests
 					Ui.Get<Button>(o, "button_Get_Countries_List").PerformClick();
 					Assert.Equal("AUSTRALIA\r\nLOOPBACK\r\nPRIVATE\r\nRESERVED\r\n", old.Text);
 
-					old.Text = "LOOPBACK\r\nPRIVATE";
-					Ui.Get<TextBox>(o, "textBox_New_Countries").Text = "LOCAL HOST\r\nPRIVATE NETWORK";
+					// The new names typed, each line ended with Enter ("\n" in Mono's text box).
+					old.Text = "LOOPBACK\r\nPRIVATE\r\n";
+					Ui.Get<TextBox>(o, "textBox_New_Countries").Text = "LOCAL HOST\nPRIVATE NETWORK\n";
 					Func<string> asked = Ui.AnswerMessageBox("Yes");
 					Ui.Get<Button>(o, "button_Replace_List").PerformClick();
 					Assert.StartsWith("This operation permanently replaces", asked());
