@@ -198,19 +198,7 @@ namespace WinPing.Tests
 			using (Form1 f = Ui.Start())
 			{
 				Graph_Options go = OpenGraphOptions(OpenGraph(f));
-				Ui.Get<CheckBox>(go, "checkBox_Top").Checked = true;
-				Assert.True(go.TopMost);
-				Ui.Get<CheckBox>(go, "checkBox_Transparent").Checked = true;
-				Assert.Equal(0.7, go.Opacity, 2);
-				Ui.Get<CheckBox>(go, "checkBox_NoBorder").Checked = true;
-				Assert.Equal(FormBorderStyle.None, go.FormBorderStyle);
-				Point at = go.Location;
-				Ui.Raise(go, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-				Ui.Raise(go, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 15, 25, 0));
-				Ui.Raise(go, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 15, 25, 0));
-				Assert.Equal(new Point(at.X + 10, at.Y + 20), go.Location);
-				Ui.Get<CheckBox>(go, "checkBox_NoBorder").Checked = false;
-				Assert.Equal(FormBorderStyle.FixedDialog, go.FormBorderStyle);
+				PingTests.WindowOptions(go, go, FormBorderStyle.FixedDialog);
 			}
 		}
 	}

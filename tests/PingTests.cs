@@ -198,30 +198,34 @@ namespace WinPing.Tests
 			}
 		}
 
+		/// <summary>Checks the Top, Transparent and No Border boxes of a window, and the drag
+		/// that moves it while it has no border.</summary>
+		internal static void WindowOptions(Form window, Control dragged, FormBorderStyle bordered)
+		{
+			Ui.Get<CheckBox>(window, "checkBox_Top").Checked = true;
+			Assert.True(window.TopMost);
+			Ui.Get<CheckBox>(window, "checkBox_Transparent").Checked = true;
+			Assert.Equal(0.7, window.Opacity, 2);
+			Ui.Get<CheckBox>(window, "checkBox_NoBorder").Checked = true;
+			Assert.Equal(FormBorderStyle.None, window.FormBorderStyle);
+
+			System.Drawing.Point at = window.Location;
+			Ui.Raise(dragged, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+			Ui.Raise(dragged, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 15, 0));
+			Ui.Raise(dragged, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 30, 15, 0));
+			Assert.Equal(new System.Drawing.Point(at.X + 20, at.Y + 5), window.Location);
+
+			Ui.Get<CheckBox>(window, "checkBox_NoBorder").Checked = false;
+			Assert.Equal(bordered, window.FormBorderStyle);
+			Ui.Get<CheckBox>(window, "checkBox_Transparent").Checked = false;
+			Assert.Equal(1.0, window.Opacity, 2);
+		}
+
 		[Fact]
 		public void Top_Transparent_and_No_Border_change_the_main_window_and_it_drags()
 		{
 			using (Form1 f = Ui.Start())
-			{
-				Ui.Get<CheckBox>(f, "checkBox_Top").Checked = true;
-				Assert.True(f.TopMost);
-				Ui.Get<CheckBox>(f, "checkBox_Transparent").Checked = true;
-				Assert.Equal(0.7, f.Opacity, 2);
-				Ui.Get<CheckBox>(f, "checkBox_NoBorder").Checked = true;
-				Assert.Equal(FormBorderStyle.None, f.FormBorderStyle);
-
-				System.Drawing.Point at = f.Location;
-				TextBox box = Ui.Get<TextBox>(f, "textBox_Out");
-				Ui.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-				Ui.Raise(box, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 15, 0));
-				Ui.Raise(box, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 30, 15, 0));
-				Assert.Equal(new System.Drawing.Point(at.X + 20, at.Y + 5), f.Location);
-
-				Ui.Get<CheckBox>(f, "checkBox_NoBorder").Checked = false;
-				Assert.Equal(FormBorderStyle.Sizable, f.FormBorderStyle);
-				Ui.Get<CheckBox>(f, "checkBox_Transparent").Checked = false;
-				Assert.Equal(1.0, f.Opacity, 2);
-			}
+				WindowOptions(f, Ui.Get<TextBox>(f, "textBox_Out"), FormBorderStyle.Sizable);
 		}
 	}
 }
