@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -58,7 +59,7 @@ namespace WinPing.Tests
 				Assert.StartsWith("101 ", text);
 				Assert.Contains("\r\n200   Reply from 127.0.0.1 in", text);
 				Assert.Matches(@"\r\n\r\n\d+/\d+/\d+ [^\r]* --> [^\r]*\r\nDuration: [\d:.]+\r\nping:  127\.0\.0\.1  \( localhost \)", text);
-				Assert.Equal(0, Application.OpenForms.Count - 1);
+				Assert.Empty(Application.OpenForms.OfType<InfosCPU>());
 			}
 		}
 
