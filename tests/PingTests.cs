@@ -191,8 +191,9 @@ namespace WinPing.Tests
 					.Select(d => int.Parse(System.IO.Path.GetFileName(d))).ToArray();
 				int[] before = running();
 				Ui.Get<Button>(f, "button_Traffic").PerformClick();
-				int[] started = running().Except(before).ToArray();
-				Assert.NotEmpty(started);
+				// The child may not have run exec yet, and then still shows the test's own cmdline.
+				int[] started = null;
+				Ui.Until(() => (started = running().Except(before).ToArray()).Length > 0, 10);
 				foreach (int id in started)
 					System.Diagnostics.Process.GetProcessById(id).Kill();
 			}
