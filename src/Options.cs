@@ -1713,6 +1713,9 @@ namespace WinPing
 		//------------------- Update ip-to-country File --------------------
 		void LinkLabel1LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			// Mono's shell-execute does not hand an address on to xdg-open, so there it goes to
+			// xdg-open itself.
+			if (Type.GetType("Mono.Runtime") != null) { Process.Start("xdg-open", "http://software77.net/geo-ip/"); return; }
 			Process.Start("http://software77.net/geo-ip/");
 		}
 

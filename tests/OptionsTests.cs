@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -259,27 +258,35 @@ namespace WinPing.Tests
 		}
 
 		[Fact]
-		public void Download_link_hands_its_address_to_Process_Start()
+		public void Download_link_hands_its_address_to_xdg_open()
 		{
-			using (Form1 f = Ui.Start())
+			// A recording xdg-open first on PATH: no browser starts and nothing reaches the network.
+			string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "winping-xdg")).FullName;
+			string opened = Path.Combine(dir, "opened.txt");
+			File.Delete(opened);
+			File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$*\" >> '" + opened + "'\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+			try
 			{
-				Exception opened = null;
-				InOptions(f, o =>
+				using (Form1 f = Ui.Start())
 				{
-					LinkLabel link = Ui.Get<LinkLabel>(o, "linkLabel1");
-					try
+					InOptions(f, o =>
 					{
+						LinkLabel link = Ui.Get<LinkLabel>(o, "linkLabel1");
 						Ui.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-					}
-					catch (TargetInvocationException e)
-					{
-						// No browser here: Mono's shell-execute refuses the address.
-						opened = e.InnerException;
-					}
-					Ui.Get<Button>(o, "button_Cancel").PerformClick();
-				});
-				if (opened != null)
-					Assert.Contains("System.Diagnostics.Process.Start", opened.StackTrace);
+						Ui.Until(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0, 10);
+						Assert.True(o.Visible);
+						Ui.Get<Button>(o, "button_Cancel").PerformClick();
+					});
+				}
+				Assert.Equal("http://software77.net/geo-ip/", File.ReadAllText(opened));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				Directory.Delete(dir, true);
 			}
 		}
 	}
