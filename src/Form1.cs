@@ -619,8 +619,9 @@ namespace WinPing
 		}
 	
 	
-	// Mono's controls must be changed on the window's thread, so the ping thread hands its
-	// control work over with Invoke and keeps only the lookups, Send and Sleep for itself.
+	// Mono's controls must be changed on the window's thread, and the Graph window reads the
+	// graph lists there, so the ping thread hands that work over with Invoke and keeps only the
+	// lookups, Send and Sleep for itself.
 	void UI(MethodInvoker work)
 		{
 		if (InvokeRequired) Invoke(work); else work();
@@ -794,8 +795,8 @@ namespace WinPing
 	   		{
 	   		if (hostnameList.Count == max_hostname)
 	   			{
-	   			//remove last item
-	   			hostnameList.RemoveAt(max_hostname - 1);
+	   			//remove the oldest item, the first one
+	   			hostnameList.RemoveAt(0);
 	   			}
 	   		//insert new hostname
 	   		hostnameList.Add(hostname);
@@ -1133,9 +1134,9 @@ namespace WinPing
 	  		 	string str_duration_total = duration_total.ToString();
 	  		 	int duration_Length = str_duration_total.Length;
    				str_duration_total = str_duration_total.Substring(0, duration_Length - 4);
-   				// Past 100 pings the text box has been cleared, so the saved header with the date,
+   				// The box is cleared when the 101st ping begins, so the saved header with the date,
    				// host and resolved names is written again before the summary.
-   				if (count + 1 > 100)
+   				if (count >= 100 && nbInfiniteLoops > 100)
 		   			{
 			   		if (showDate)
 			   			{
@@ -1288,6 +1289,7 @@ namespace WinPing
 		// tempo_ping is a delay in milliseconds before every ping, including the first.
 		System.Threading.Thread.Sleep(tempo_ping);
 //resfresh colAverage.Clear(); & colPing.Clear(); for INFINITE LOOP mode
+		UI(delegate {
 		if (infiniteLoop && count != 0 && count % 100 == 0)
 			{
 			//we need the 100 average and ping
@@ -1319,10 +1321,12 @@ namespace WinPing
     		colPing.Clear();
     		colPing.Add(colPing_100);		
 	    	}
+		});
 //end of clearing	
 		string bytes = "";
 		string ttl = "";
 		string str_time = "";
+   		if (pingSender != null) pingSender.Dispose();
    		pingSender = new Ping ();
    		PingOptions options = new PingOptions();	
    		// Use the default Ttl value which is 128,
@@ -1348,7 +1352,8 @@ namespace WinPing
 				{
 				bytes = " ; Bytes: " + reply.Buffer.Length;			
 				}
-		 	if (showTTL)
+		 	// .NET gives an IPv6 reply no Options, so no TTL is shown for it.
+		 	if (showTTL && reply.Options != null)
 		 		{
 		 		ttl = " ; TTL: " + reply.Options.Ttl;
 		 		}

@@ -1620,7 +1620,9 @@ namespace WinPing
 					}
 				}
 				
-				// A new bitmap is built on every 250 ms tick and replaces the picture box image.
+				// A new bitmap is built on every 250 ms tick and replaces the picture box image. The old
+				// one is released first.
+				if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
 				pictureBox1.Image = flag;
 
 				flagGraphics.Dispose();

@@ -1760,7 +1760,8 @@ namespace WinPing
 						// reports.
 						int pos = text.IndexOf("\"0\",\"");
 						text = text.Substring(pos);
-						text = text.Replace("\n","\r\n");
+						// Rows that end in "\r\n" or in "\n" all end in "\r\n" after this.
+						text = text.Replace("\r\n","\n").Replace("\n","\r\n");
 						// With quotes removed, Split(',') below yields bare field values.
 						text = text.Replace("\"",""); 
 						text = text.ToUpper();

@@ -222,13 +222,15 @@ namespace WinPing.Tests
 		}
 
 		// A CSV under another name, old and new lists of unequal length, and a row with too few
-		// fields each show their message; the short row still leaves no temp_ip.txt behind.
+		// fields each show their message; the short row still leaves no temp_ip.txt behind. The
+		// CSV has Windows line endings, as the downloaded one does: the rows before the short one
+		// are built.
 		[Fact]
 		public void Update_refuses_a_wrong_file_name_unequal_lists_and_a_short_row()
 		{
 			string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "winping-bad")).FullName;
 			File.WriteAllText(Path.Combine(dir, "countries.csv"), Csv);
-			File.WriteAllText(Path.Combine(dir, "IpToCountry.csv"), Csv + "\"3232301056\",\"3232301311\",\"iana\"\n");
+			File.WriteAllText(Path.Combine(dir, "IpToCountry.csv"), (Csv + "\"3232301056\",\"3232301311\",\"iana\"\n").Replace("\n", "\r\n"));
 			using (Form1 f = Ui.Start())
 			{
 				InOptions(f, o =>
@@ -243,6 +245,7 @@ namespace WinPing.Tests
 					Open(o, "button_Open_and_Create", Path.Combine(dir, "IpToCountry.csv"));
 					Assert.Contains("outside the bounds of the array", said());
 					Assert.False(File.Exists(Path.Combine(dir, "temp_ip.txt")));
+					Assert.Contains("3232235520,3232301055,PRIVATE", File.ReadAllText(Path.Combine(dir, "ip-to-country.wpi")));
 
 					Open(o, "button_Open_txt_File", Path.Combine(dir, "ip-to-country.wpi"));
 					Ui.Get<TextBox>(o, "textBox_Old_Countries").Text = "LOOPBACK\r\nPRIVATE";
