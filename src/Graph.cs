@@ -100,26 +100,26 @@ namespace WinPing
 				w = pictureBox1.Width;
 				h = pictureBox1.Height;
 				
-				Bitmap flag = new Bitmap(w, h);
-				Graphics flagGraphics = Graphics.FromImage(flag);
+				Bitmap chart = new Bitmap(w, h);
+				Graphics chartGraphics = Graphics.FromImage(chart);
 				Pen myPen = new Pen(Color.Black);
 				myPen.DashStyle = DashStyle.Dot;
 				// The dotted grid has four horizontal lines at fifths of h and nine vertical lines
 				// at tenths of w. These match the five y labels and ten x labels placed by FormatY
 				// and FormatX.
-				flagGraphics.DrawLine(myPen, 0, 4 * h / 5, w, 4 * h / 5);
-				flagGraphics.DrawLine(myPen, 0, 3 * h / 5, w, 3 * h / 5);
-				flagGraphics.DrawLine(myPen, 0, 2 * h / 5, w, 2 * h / 5);
-				flagGraphics.DrawLine(myPen, 0, 1 * h / 5, w, 1 * h / 5);
-				flagGraphics.DrawLine(myPen, 1 * w / 10, 0, 1 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 2 * w / 10, 0, 2 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 3 * w / 10, 0, 3 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 4 * w / 10, 0, 4 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 5 * w / 10, 0, 5 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 6 * w / 10, 0, 6 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 7 * w / 10, 0, 7 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 8 * w / 10, 0, 8 * w / 10, h);
-				flagGraphics.DrawLine(myPen, 9 * w / 10, 0, 9 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 0, 4 * h / 5, w, 4 * h / 5);
+				chartGraphics.DrawLine(myPen, 0, 3 * h / 5, w, 3 * h / 5);
+				chartGraphics.DrawLine(myPen, 0, 2 * h / 5, w, 2 * h / 5);
+				chartGraphics.DrawLine(myPen, 0, 1 * h / 5, w, 1 * h / 5);
+				chartGraphics.DrawLine(myPen, 1 * w / 10, 0, 1 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 2 * w / 10, 0, 2 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 3 * w / 10, 0, 3 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 4 * w / 10, 0, 4 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 5 * w / 10, 0, 5 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 6 * w / 10, 0, 6 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 7 * w / 10, 0, 7 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 8 * w / 10, 0, 8 * w / 10, h);
+				chartGraphics.DrawLine(myPen, 9 * w / 10, 0, 9 * w / 10, h);
 				
 				// FormatX and FormatY must run after w and h are refreshed, because they position
 				// labels from them. FormatY also settles y_scale and offset_y_scale before any
@@ -193,16 +193,16 @@ namespace WinPing
 							double ref1;
 							ref1 = 0;
 						
-							int iii;
+							int nbPoints1;
 							if (Form1.sto1_colAverage1000.Count < 100)
-								iii = Math.Min(100, Form1.sto1_colAverage1000.Count);
+								nbPoints1 = Math.Min(100, Form1.sto1_colAverage1000.Count);
 							else
-								iii = 100;
+								nbPoints1 = 100;
 							// On the 100 scale, once the current run passes 100 pings, the stored
 							// curves are no longer drawn.
-							if (Form1.count > 100) iii = 0; // la courbe est inutile
+							if (Form1.count > 100) nbPoints1 = 0; // la courbe est inutile
 						
-							for (var index = 0; index < iii; index++)
+							for (var index = 0; index < nbPoints1; index++)
 							{
 								ref1 = Form1.sto1_colAverage1000[index];
 							
@@ -220,7 +220,7 @@ namespace WinPing
 								// example, with h = 250, y_scale = 100 and no offset, 40 ms lands
 								// at 250 - 100 = 150. Values above y_scale give negative rows, and
 								// GDI+ simply clips those lines.
-								y_pixel = h - (int)(ref1 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref1 * h / y_scale - offset_y_scale);
 								
 								pointsCurve1.Add(new Point(x_pixel, y_pixel));
 							}
@@ -228,11 +228,11 @@ namespace WinPing
 							Pen myPen1 = new Pen(Form1.color1, 1f);
 						
 							// Draws one segment per consecutive pair, so it needs at least two
-							// points. This is guaranteed by the Count >= 2 check unless iii was
-							// set to 0.
-							for (var i = 0; i < iii - 1; i++)
+							// points. This is guaranteed by the Count >= 2 check unless nbPoints1
+							// was set to 0.
+							for (var i = 0; i < nbPoints1 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve1[i], pointsCurve1[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve1[i], pointsCurve1[i + 1]);
 							}
 						}
 					}
@@ -251,7 +251,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto1_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto1_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve1_1000.Add(new Point(x_pixel, y_pixel));
@@ -262,7 +262,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve1_1000[i - 1], pointsCurve1_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve1_1000[i - 1], pointsCurve1_1000[i]);
 							}
 						}
 					}
@@ -282,7 +282,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto1_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto1_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve1_10000.Add(new Point(x_pixel, y_pixel));
@@ -293,7 +293,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve1_10000[i - 1], pointsCurve1_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve1_10000[i - 1], pointsCurve1_10000[i]);
 							}
 						}
 					}
@@ -310,7 +310,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto1_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto1_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve1_100000.Add(new Point(x_pixel, y_pixel));
@@ -321,7 +321,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve1_100000[i - 1], pointsCurve1_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve1_100000[i - 1], pointsCurve1_100000[i]);
 							}
 						}
 					}
@@ -330,10 +330,10 @@ namespace WinPing
 				
 				// init value before checked
 				double ref2;
-				// ref2 and jjj are shared by stored curves 2 to 8 and are reassigned before each
-				// use.
+				// ref2 and nbPoints2 are shared by stored curves 2 to 8 and are reassigned before
+				// each use.
 				ref2 = 0;
-				int jjj;
+				int nbPoints2;
 				
 				
 				// -------------------------------------
@@ -346,12 +346,12 @@ namespace WinPing
 							ref2 = 0;
 						
 							if (Form1.sto2_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto2_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto2_colAverage1000.Count);
 							else
-								jjj = 100;
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+								nbPoints2 = 100;
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 						
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto2_colAverage1000[index];
 							
@@ -360,16 +360,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve2.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color2, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve2[i], pointsCurve2[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve2[i], pointsCurve2[i + 1]);
 							}
 						}
 					}
@@ -386,7 +386,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto2_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto2_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve2_1000.Add(new Point(x_pixel, y_pixel));
@@ -397,7 +397,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve2_1000[i - 1], pointsCurve2_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve2_1000[i - 1], pointsCurve2_1000[i]);
 							}
 						}
 					}
@@ -414,7 +414,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto2_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto2_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve2_10000.Add(new Point(x_pixel, y_pixel));
@@ -425,7 +425,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve2_10000[i - 1], pointsCurve2_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve2_10000[i - 1], pointsCurve2_10000[i]);
 							}
 						}
 					}
@@ -442,7 +442,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto2_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto2_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve2_100000.Add(new Point(x_pixel, y_pixel));
@@ -453,7 +453,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve2_100000[i - 1], pointsCurve2_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve2_100000[i - 1], pointsCurve2_100000[i]);
 							}
 						}
 					}
@@ -470,12 +470,12 @@ namespace WinPing
 							ref2 = 0;
 						
 							if (Form1.sto3_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto3_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto3_colAverage1000.Count);
 							else
-								jjj = 100;
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+								nbPoints2 = 100;
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 						
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto3_colAverage1000[index];
 							
@@ -484,16 +484,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve3.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color3, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve3[i], pointsCurve3[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve3[i], pointsCurve3[i + 1]);
 							}
 						}
 					}
@@ -510,7 +510,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto3_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto3_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve3_1000.Add(new Point(x_pixel, y_pixel));
@@ -521,7 +521,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve3_1000[i - 1], pointsCurve3_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve3_1000[i - 1], pointsCurve3_1000[i]);
 							}
 						}
 					}
@@ -538,7 +538,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto3_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto3_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve3_10000.Add(new Point(x_pixel, y_pixel));
@@ -549,7 +549,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve3_10000[i - 1], pointsCurve3_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve3_10000[i - 1], pointsCurve3_10000[i]);
 							}
 						}
 					}
@@ -566,7 +566,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto3_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto3_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve3_100000.Add(new Point(x_pixel, y_pixel));
@@ -577,7 +577,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve3_100000[i - 1], pointsCurve3_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve3_100000[i - 1], pointsCurve3_100000[i]);
 							}
 						}
 					}
@@ -595,12 +595,12 @@ namespace WinPing
 							ref2 = 0;
 						
 							if (Form1.sto4_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto4_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto4_colAverage1000.Count);
 							else
-								jjj = 100;
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+								nbPoints2 = 100;
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 						
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto4_colAverage1000[index];
 							
@@ -609,16 +609,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve4.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color4, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve4[i], pointsCurve4[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve4[i], pointsCurve4[i + 1]);
 							}
 						}
 					}
@@ -635,7 +635,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto4_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto4_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve4_1000.Add(new Point(x_pixel, y_pixel));
@@ -646,7 +646,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve4_1000[i - 1], pointsCurve4_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve4_1000[i - 1], pointsCurve4_1000[i]);
 							}
 						}
 					}
@@ -663,7 +663,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto4_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto4_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve4_10000.Add(new Point(x_pixel, y_pixel));
@@ -674,7 +674,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve4_10000[i - 1], pointsCurve4_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve4_10000[i - 1], pointsCurve4_10000[i]);
 							}
 						}
 					}
@@ -691,7 +691,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto4_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto4_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve4_100000.Add(new Point(x_pixel, y_pixel));
@@ -702,7 +702,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve4_100000[i - 1], pointsCurve4_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve4_100000[i - 1], pointsCurve4_100000[i]);
 							}
 						}
 					}
@@ -718,13 +718,13 @@ namespace WinPing
 						{
 							ref2 = 0;
 							if (Form1.sto5_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto5_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto5_colAverage1000.Count);
 							else
-								jjj = 100;
+								nbPoints2 = 100;
 							
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 							
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto5_colAverage1000[index];
 							
@@ -733,16 +733,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve5.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color5, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve5[i], pointsCurve5[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve5[i], pointsCurve5[i + 1]);
 							}
 						}
 					}
@@ -759,7 +759,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto5_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto5_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve5_1000.Add(new Point(x_pixel, y_pixel));
@@ -770,7 +770,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve5_1000[i - 1], pointsCurve5_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve5_1000[i - 1], pointsCurve5_1000[i]);
 							}
 						}
 					}
@@ -787,7 +787,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto5_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto5_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve5_10000.Add(new Point(x_pixel, y_pixel));
@@ -798,7 +798,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve5_10000[i - 1], pointsCurve5_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve5_10000[i - 1], pointsCurve5_10000[i]);
 							}
 						}
 					}
@@ -815,7 +815,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto5_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto5_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve5_100000.Add(new Point(x_pixel, y_pixel));
@@ -826,7 +826,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve5_100000[i - 1], pointsCurve5_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve5_100000[i - 1], pointsCurve5_100000[i]);
 							}
 						}
 					}
@@ -843,12 +843,12 @@ namespace WinPing
 						{
 							ref2 = 0;
 							if (Form1.sto6_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto6_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto6_colAverage1000.Count);
 							else
-								jjj = 100;
+								nbPoints2 = 100;
 							
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
-							for (var index = 0; index < jjj; index++)
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto6_colAverage1000[index];
 							
@@ -857,16 +857,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve6.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color6, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve6[i], pointsCurve6[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve6[i], pointsCurve6[i + 1]);
 							}
 						}
 					}
@@ -883,7 +883,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto6_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto6_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve6_1000.Add(new Point(x_pixel, y_pixel));
@@ -894,7 +894,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve6_1000[i - 1], pointsCurve6_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve6_1000[i - 1], pointsCurve6_1000[i]);
 							}
 						}
 					}
@@ -911,7 +911,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto6_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto6_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve6_10000.Add(new Point(x_pixel, y_pixel));
@@ -922,7 +922,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve6_10000[i - 1], pointsCurve6_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve6_10000[i - 1], pointsCurve6_10000[i]);
 							}
 						}
 					}
@@ -939,7 +939,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto6_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto6_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve6_100000.Add(new Point(x_pixel, y_pixel));
@@ -950,7 +950,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve6_100000[i - 1], pointsCurve6_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve6_100000[i - 1], pointsCurve6_100000[i]);
 							}
 						}
 					}
@@ -966,13 +966,13 @@ namespace WinPing
 						{
 							ref2 = 0;
 							if (Form1.sto7_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto7_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto7_colAverage1000.Count);
 							else
-								jjj = 100;
+								nbPoints2 = 100;
 							
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 							
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto7_colAverage1000[index];
 							
@@ -981,16 +981,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve7.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color7, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve7[i], pointsCurve7[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve7[i], pointsCurve7[i + 1]);
 							}
 						}
 					}
@@ -1007,7 +1007,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto7_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto7_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve7_1000.Add(new Point(x_pixel, y_pixel));
@@ -1018,7 +1018,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve7_1000[i - 1], pointsCurve7_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve7_1000[i - 1], pointsCurve7_1000[i]);
 							}
 						}
 					}
@@ -1035,7 +1035,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto7_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto7_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve7_10000.Add(new Point(x_pixel, y_pixel));
@@ -1046,7 +1046,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve7_10000[i - 1], pointsCurve7_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve7_10000[i - 1], pointsCurve7_10000[i]);
 							}
 						}
 					}
@@ -1063,7 +1063,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto7_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto7_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve7_100000.Add(new Point(x_pixel, y_pixel));
@@ -1074,7 +1074,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve7_100000[i - 1], pointsCurve7_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve7_100000[i - 1], pointsCurve7_100000[i]);
 							}
 						}
 					}
@@ -1090,13 +1090,13 @@ namespace WinPing
 						{
 							ref2 = 0;
 							if (Form1.sto8_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto8_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto8_colAverage1000.Count);
 							else
-								jjj = 100;
+								nbPoints2 = 100;
 							
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
 							
-							for (var index = 0; index < jjj; index++)
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref2 = Form1.sto8_colAverage1000[index];
 							
@@ -1105,16 +1105,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref2 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref2 * h / y_scale - offset_y_scale);
 								
 								pointsCurve8.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Form1.color8, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve8[i], pointsCurve8[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurve8[i], pointsCurve8[i + 1]);
 							}
 						}
 					}
@@ -1131,7 +1131,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto8_colAverage1000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto8_colAverage1000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve8_1000.Add(new Point(x_pixel, y_pixel));
@@ -1142,7 +1142,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve8_1000[i - 1], pointsCurve8_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve8_1000[i - 1], pointsCurve8_1000[i]);
 							}
 						}
 					}
@@ -1159,7 +1159,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto8_colAverage10000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto8_colAverage10000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve8_10000.Add(new Point(x_pixel, y_pixel));
@@ -1170,7 +1170,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve8_10000[i - 1], pointsCurve8_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve8_10000[i - 1], pointsCurve8_10000[i]);
 							}
 						}
 					}
@@ -1187,7 +1187,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(Form1.sto8_colAverage100000[index1] * (double)h / y_scale -
+								y_pixel = h - (int)(Form1.sto8_colAverage100000[index1] * h / y_scale -
 								                    offset_y_scale);
 								
 								pointsCurve8_100000.Add(new Point(x_pixel, y_pixel));
@@ -1198,7 +1198,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurve8_100000[i - 1], pointsCurve8_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurve8_100000[i - 1], pointsCurve8_100000[i]);
 							}
 						}
 					}
@@ -1216,12 +1216,12 @@ namespace WinPing
 							double ref3;
 							ref3 = 0;
 							if (Form1.sto_colAverage1000.Count < 100)
-								jjj = Math.Min(100, Form1.sto_colAverage1000.Count);
+								nbPoints2 = Math.Min(100, Form1.sto_colAverage1000.Count);
 							else
-								jjj = 100;
+								nbPoints2 = 100;
 							
-							if (Form1.count > 100) jjj = 0; // la courbe est inutile
-							for (var index = 0; index < jjj; index++)
+							if (Form1.count > 100) nbPoints2 = 0; // la courbe est inutile
+							for (var index = 0; index < nbPoints2; index++)
 							{
 								ref3 = Form1.sto_colAverage1000[index];
 							
@@ -1230,16 +1230,16 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref3 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref3 * h / y_scale - offset_y_scale);
 								
 								pointsCurveLast.Add(new Point(x_pixel, y_pixel));
 							}
 						
 							Pen myPen1 = new Pen(Color.Green, 1f);
 						
-							for (var i = 0; i < jjj - 1; i++)
+							for (var i = 0; i < nbPoints2 - 1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveLast[i], pointsCurveLast[i + 1]);
+								chartGraphics.DrawLine(myPen1, pointsCurveLast[i], pointsCurveLast[i + 1]);
 							}
 						}
 					}
@@ -1259,7 +1259,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref3 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref3 * h / y_scale - offset_y_scale);
 								
 								pointsCurveLast_1000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1269,7 +1269,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveLast_1000[i - 1], pointsCurveLast_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveLast_1000[i - 1], pointsCurveLast_1000[i]);
 							}
 						}
 					}
@@ -1289,7 +1289,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref3 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref3 * h / y_scale - offset_y_scale);
 								
 								pointsCurveLast_10000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1299,7 +1299,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveLast_10000[i - 1], pointsCurveLast_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveLast_10000[i - 1], pointsCurveLast_10000[i]);
 							}
 						}
 					}
@@ -1319,7 +1319,7 @@ namespace WinPing
 								if (x_pixel >= w - 1)
 									x_pixel = w - 1;
 							
-								y_pixel = h - (int)(ref3 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref3 * h / y_scale - offset_y_scale);
 								
 								pointsCurveLast_100000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1328,7 +1328,7 @@ namespace WinPing
 						
 							for (var i = 1; i < index1; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveLast_100000[i - 1], pointsCurveLast_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveLast_100000[i - 1], pointsCurveLast_100000[i]);
 							}
 						}
 					}
@@ -1357,7 +1357,7 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 								
-								y_pixel = h - (int)(ref4 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref4 * h / y_scale - offset_y_scale);
 								
 								pointsCurveCurrent.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1367,7 +1367,7 @@ namespace WinPing
 						
 							for (var i = 1; i < pointsCurveCurrent.Count; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveCurrent[i - 1], pointsCurveCurrent[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveCurrent[i - 1], pointsCurveCurrent[i]);
 							}
 							
 							// points
@@ -1388,7 +1388,7 @@ namespace WinPing
 									if (x_pixel >= w - 3)
 										x_pixel = w - 3;
 									
-									y_pixel = h - (int)((double)ping * (double)h / y_scale - offset_y_scale);
+									y_pixel = h - (int)((double)ping * h / y_scale - offset_y_scale);
 									// A ping exactly at the bottom edge would fall on row h, which
 									// is outside the bitmap, so it is lifted to the last row.
 									if (y_pixel == h)
@@ -1410,14 +1410,14 @@ namespace WinPing
 										// Each ping is drawn as a 2x2 blue marker: the point, its
 										// right neighbour, and the two pixels above them. Each
 										// neighbour is guarded at the edges.
-										flag.SetPixel(pointsPing[i].X, pointsPing[i].Y, Color.Blue);
+										chart.SetPixel(pointsPing[i].X, pointsPing[i].Y, Color.Blue);
 										if (pointsPing[i].X < w - 1)
-											flag.SetPixel(pointsPing[i].X + 1, pointsPing[i].Y, Color.Blue);
+											chart.SetPixel(pointsPing[i].X + 1, pointsPing[i].Y, Color.Blue);
 										if (pointsPing[i].Y >= 1)
-											flag.SetPixel(pointsPing[i].X, pointsPing[i].Y - 1, Color.Blue);
+											chart.SetPixel(pointsPing[i].X, pointsPing[i].Y - 1, Color.Blue);
 										if (pointsPing[i].X < w - 1) {
 											if (pointsPing[i].Y >= 1)
-												flag.SetPixel(pointsPing[i].X + 1, pointsPing[i].Y - 1, Color.Blue);
+												chart.SetPixel(pointsPing[i].X + 1, pointsPing[i].Y - 1, Color.Blue);
 										}
 									}
 							}
@@ -1436,7 +1436,7 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 								
-								y_pixel = h - (int)(ref4 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref4 * h / y_scale - offset_y_scale);
 								
 								pointsCurveCurrent_1000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1446,7 +1446,7 @@ namespace WinPing
 						
 							for (var i = 1; i < pointsCurveCurrent_1000.Count; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveCurrent_1000[i - 1], pointsCurveCurrent_1000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveCurrent_1000[i - 1], pointsCurveCurrent_1000[i]);
 							}
 							
 							// points
@@ -1462,7 +1462,7 @@ namespace WinPing
 									if (x_pixel >= w - 3)
 										x_pixel = w - 3;
 									
-									y_pixel = h - (int)((double)ping * (double)h / y_scale - offset_y_scale);
+									y_pixel = h - (int)((double)ping * h / y_scale - offset_y_scale);
 									if (y_pixel == h)
 										y_pixel = h - 1;
 									if (y_pixel > h - 1)
@@ -1475,14 +1475,14 @@ namespace WinPing
 								for (var i = 0; i < pointsPing_1000.Count; i++)
 									if (pointsPing_1000[i].Y >= 0)
 									{
-										flag.SetPixel(pointsPing_1000[i].X, pointsPing_1000[i].Y, Color.Blue);
+										chart.SetPixel(pointsPing_1000[i].X, pointsPing_1000[i].Y, Color.Blue);
 										if (pointsPing_1000[i].X < w - 1)
-											flag.SetPixel(pointsPing_1000[i].X + 1, pointsPing_1000[i].Y, Color.Blue);
+											chart.SetPixel(pointsPing_1000[i].X + 1, pointsPing_1000[i].Y, Color.Blue);
 										if (pointsPing_1000[i].Y >= 1)
-											flag.SetPixel(pointsPing_1000[i].X, pointsPing_1000[i].Y - 1, Color.Blue);
+											chart.SetPixel(pointsPing_1000[i].X, pointsPing_1000[i].Y - 1, Color.Blue);
 										if (pointsPing_1000[i].X < w - 1) {
 											if (pointsPing_1000[i].Y >= 1)
-												flag.SetPixel(pointsPing_1000[i].X + 1, pointsPing_1000[i].Y - 1, Color.Blue);
+												chart.SetPixel(pointsPing_1000[i].X + 1, pointsPing_1000[i].Y - 1, Color.Blue);
 										}
 									}
 							}
@@ -1501,7 +1501,7 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 								
-								y_pixel = h - (int)(ref4 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref4 * h / y_scale - offset_y_scale);
 								
 								pointsCurveCurrent_10000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1511,7 +1511,7 @@ namespace WinPing
 						
 							for (var i = 1; i < pointsCurveCurrent_10000.Count; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveCurrent_10000[i - 1], pointsCurveCurrent_10000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveCurrent_10000[i - 1], pointsCurveCurrent_10000[i]);
 							}
 							
 							// points
@@ -1527,7 +1527,7 @@ namespace WinPing
 									if (x_pixel >= w - 3)
 										x_pixel = w - 3;
 									
-									y_pixel = h - (int)((double)ping * (double)h / y_scale - offset_y_scale);
+									y_pixel = h - (int)((double)ping * h / y_scale - offset_y_scale);
 									if (y_pixel == h)
 										y_pixel = h - 1;
 									if (y_pixel > h - 1)
@@ -1540,14 +1540,14 @@ namespace WinPing
 								for (var i = 0; i < pointsPing_10000.Count; i++)
 									if (pointsPing_10000[i].Y >= 0)
 									{
-										flag.SetPixel(pointsPing_10000[i].X, pointsPing_10000[i].Y, Color.Blue);
+										chart.SetPixel(pointsPing_10000[i].X, pointsPing_10000[i].Y, Color.Blue);
 										if (pointsPing_10000[i].X < w - 1)
-											flag.SetPixel(pointsPing_10000[i].X + 1, pointsPing_10000[i].Y, Color.Blue);
+											chart.SetPixel(pointsPing_10000[i].X + 1, pointsPing_10000[i].Y, Color.Blue);
 										if (pointsPing_10000[i].Y >= 1)
-											flag.SetPixel(pointsPing_10000[i].X, pointsPing_10000[i].Y - 1, Color.Blue);
+											chart.SetPixel(pointsPing_10000[i].X, pointsPing_10000[i].Y - 1, Color.Blue);
 										if (pointsPing_10000[i].X < w - 1) {
 											if (pointsPing_10000[i].Y >= 1)
-												flag.SetPixel(pointsPing_10000[i].X + 1, pointsPing_10000[i].Y - 1, Color.Blue);
+												chart.SetPixel(pointsPing_10000[i].X + 1, pointsPing_10000[i].Y - 1, Color.Blue);
 										}
 									}
 							}
@@ -1566,7 +1566,7 @@ namespace WinPing
 								if (x_pixel > w - 1)
 									x_pixel = w - 1;
 								
-								y_pixel = h - (int)(ref4 * (double)h / y_scale - offset_y_scale);
+								y_pixel = h - (int)(ref4 * h / y_scale - offset_y_scale);
 								
 								pointsCurveCurrent_100000.Add(new Point(x_pixel, y_pixel));
 								index1++;
@@ -1576,7 +1576,7 @@ namespace WinPing
 						
 							for (var i = 1; i < pointsCurveCurrent_100000.Count; i++)
 							{
-								flagGraphics.DrawLine(myPen1, pointsCurveCurrent_100000[i - 1], pointsCurveCurrent_100000[i]);
+								chartGraphics.DrawLine(myPen1, pointsCurveCurrent_100000[i - 1], pointsCurveCurrent_100000[i]);
 							}
 							
 							// points
@@ -1592,7 +1592,7 @@ namespace WinPing
 									if (x_pixel >= w - 3)
 										x_pixel = w - 3;
 									
-									y_pixel = h - (int)((double)ping * (double)h / y_scale - offset_y_scale);
+									y_pixel = h - (int)((double)ping * h / y_scale - offset_y_scale);
 									if (y_pixel == h)
 										y_pixel = h - 1;
 									if (y_pixel > h - 1)
@@ -1605,14 +1605,14 @@ namespace WinPing
 								for (var i = 0; i < pointsPing_100000.Count; i++)
 									if (pointsPing_100000[i].Y >= 0)
 									{
-										flag.SetPixel(pointsPing_100000[i].X, pointsPing_100000[i].Y, Color.Blue);
+										chart.SetPixel(pointsPing_100000[i].X, pointsPing_100000[i].Y, Color.Blue);
 										if (pointsPing_100000[i].X < w - 1)
-											flag.SetPixel(pointsPing_100000[i].X + 1, pointsPing_100000[i].Y, Color.Blue);
+											chart.SetPixel(pointsPing_100000[i].X + 1, pointsPing_100000[i].Y, Color.Blue);
 										if (pointsPing_100000[i].Y >= 1)
-											flag.SetPixel(pointsPing_100000[i].X, pointsPing_100000[i].Y - 1, Color.Blue);
+											chart.SetPixel(pointsPing_100000[i].X, pointsPing_100000[i].Y - 1, Color.Blue);
 										if (pointsPing_100000[i].X < w - 1) {
 											if (pointsPing_100000[i].Y >= 1)
-												flag.SetPixel(pointsPing_100000[i].X + 1, pointsPing_100000[i].Y - 1, Color.Blue);
+												chart.SetPixel(pointsPing_100000[i].X + 1, pointsPing_100000[i].Y - 1, Color.Blue);
 										}
 									}
 							}
@@ -1623,9 +1623,9 @@ namespace WinPing
 				// A new bitmap is built on every 250 ms tick and replaces the picture box image. The old
 				// one is released first.
 				if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
-				pictureBox1.Image = flag;
+				pictureBox1.Image = chart;
 
-				flagGraphics.Dispose();
+				chartGraphics.Dispose();
 				// Forces collection of the bitmaps that are replaced four times a second.
 				GC.Collect();
 			}
@@ -2107,29 +2107,29 @@ namespace WinPing
 			                                                  Math.Round(Form1.average, Form1.decim, MidpointRounding.AwayFromZero)) + " ms";
 
 			// These positions match the designer layout at w = 500 and scale with the chart width.
-			checkBox_Show_Points.Location = new Point((int)(90 * w / 500), h + 22);
-			button_Graph_Options.Location = new Point((int)(185 * w / 500), h + 17);
+			checkBox_Show_Points.Location = new Point(90 * w / 500, h + 22);
+			button_Graph_Options.Location = new Point(185 * w / 500, h + 17);
 			
-			checkBox_Show_Last_Curve.Location = new Point((int)(351 * w / 500), h + 22);
+			checkBox_Show_Last_Curve.Location = new Point(351 * w / 500, h + 22);
 			
 			if (x_scale == 100)
 			{
 				// Above this count, label_x0 falls back to "0".
 				if (Form1.count < 10000000)
 				{
-					int cccc;
+					int block_start;
 					// On the 100 scale the axis restarts every 100 pings, and label_x0 shows the
 					// first ping of the current block. For example, a count of 250 gives "200". An
 					// exact multiple such as 300 still shows "200", because ping 300 is the last
 					// point of that block. A count below 100 gives "0".
-					cccc = Form1.count / 100 * 100;
-					if (cccc == 0)
+					block_start = Form1.count / 100 * 100;
+					if (block_start == 0)
 						label_x0.Text = "0";
 					else if (Form1.count % 100 != 0)
-						label_x0.Text = cccc.ToString();
+						label_x0.Text = block_start.ToString();
 					
 					else if (Form1.count % 100 == 0)
-						label_x0.Text = (cccc - 100).ToString();
+						label_x0.Text = (block_start - 100).ToString();
 				}
 				else
 					label_x0.Text = "0";
