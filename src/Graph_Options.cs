@@ -555,23 +555,20 @@ namespace WinPing
 					String pingCurve = "colAverage1000" + "\r\n";
 					foreach(double d in Form1.colAverage1000)
 					{
-						double single = d;
 						// ToString uses the current culture, and the loader parses with
 						// Double.Parse in the same culture. A file written under one decimal
 						// separator may not load under another.
-						pingCurve += (single.ToString() + "\r\n");
+						pingCurve += (d.ToString() + "\r\n");
 					}
 					pingCurve += "\r\ncolAverage10000" + "\r\n";
 					foreach(double d in Form1.colAverage10000)
 					{
-						double single = d;
-						pingCurve += (single.ToString() + "\r\n");
+						pingCurve += (d.ToString() + "\r\n");
 					}
 					pingCurve += "\r\ncolAverage100000" + "\r\n";
 					foreach(double d in Form1.colAverage100000)
 					{
-						double single = d;
-						pingCurve += (single.ToString() + "\r\n");
+						pingCurve += (d.ToString() + "\r\n");
 					}
 
 		            using (StreamWriter writer = new StreamWriter(saveFileDialog1.FileName))
@@ -1427,18 +1424,18 @@ namespace WinPing
 			{
 				// Parsed in the current culture, as the box was filled from go_offset.ToString().
 				// Text that cannot be parsed goes to the catch and shows "Invalid input".
-				double token = double.Parse(textBox_Y_offset.Text);
+				double y_offset = double.Parse(textBox_Y_offset.Text);
 				// Only 0 to 2000 inclusive is accepted. Anything else leaves Graph and Form1
 				// untouched.
-				if (token > 2000 || token < 0)
+				if (y_offset > 2000 || y_offset < 0)
 				{
 					errorProvider1.SetError(textBox_Y_offset, "Invalid input");
 					return;
 				}
 				// Stored before the y_scale check, so at scale 2000 the value is still kept even
 				// though no offset is applied.
-				Graph.ref_average = token;
-				Form1.go_offset = token;
+				Graph.ref_average = y_offset;
+				Form1.go_offset = y_offset;
 				// An empty message removes the error icon left by an earlier bad input.
 				errorProvider1.SetError(textBox_Y_offset, "");
 				if (Graph.y_scale == 2000)
