@@ -644,20 +644,17 @@ namespace WinPing
     	sto_colAverage100000.Clear();
     		
     	//stocked values
-    	foreach (var temp1 in colAverage1000)
+    	foreach (double value in colAverage1000)
     		{
-			double temp1db = (Double)temp1;
-			sto_colAverage1000.Add(temp1db);
+			sto_colAverage1000.Add(value);
 			}
-    	foreach (var temp2 in colAverage10000)
+    	foreach (double value in colAverage10000)
     		{
-			double temp2db = (Double)temp2;
-			sto_colAverage10000.Add(temp2db);
+			sto_colAverage10000.Add(value);
 			}
-    	foreach (var temp3 in colAverage100000)
+    	foreach (double value in colAverage100000)
     		{
-			double temp3db = (Double)temp3;
-			sto_colAverage100000.Add(temp3db);
+			sto_colAverage100000.Add(value);
 			}
     	colAverage1000.Clear();
     	colPing1000.Clear();
@@ -869,10 +866,10 @@ namespace WinPing
 	   					}
    					if (ipv4)
    						{
-   						string[] ab = hostname.Split('.');
+   						string[] octets = hostname.Split('.');
    					    // For a cached IPv4 entry the address is rebuilt from its four dotted
    					    // parts, since no lookup ran this time and GetCountry needs ipa.
-   					    byte[] binaryIP = {Convert.ToByte(ab[0]), Convert.ToByte(ab[1]), Convert.ToByte(ab[2]), Convert.ToByte(ab[3])};
+   					    byte[] binaryIP = {Convert.ToByte(octets[0]), Convert.ToByte(octets[1]), Convert.ToByte(octets[2]), Convert.ToByte(octets[3])};
    					    ipa = new IPAddress (binaryIP);
    						}
    					}
@@ -952,8 +949,8 @@ namespace WinPing
 		      						}
 		      					if (ipv4)//in some cases, PC is not initialized
 		      						{
-		      						string[] cd = hostname.Split('.');
-		   					    	byte[] binaryIP = {Convert.ToByte(cd[0]), Convert.ToByte(cd[1]), Convert.ToByte(cd[2]), Convert.ToByte(cd[3])};
+		      						string[] octets = hostname.Split('.');
+		   					    	byte[] binaryIP = {Convert.ToByte(octets[0]), Convert.ToByte(octets[1]), Convert.ToByte(octets[2]), Convert.ToByte(octets[3])};
 		   					    	ipa = new IPAddress (binaryIP);
 		      						}
 			  					}
@@ -1365,10 +1362,10 @@ namespace WinPing
 		 	// loop is infinite.
 		 	if (retries > 1 || infiniteLoop)
 				{
-				total += (int) reply.RoundtripTime;
+				total += reply.RoundtripTime;
 		  		// count is zero-based and failed pings are left out of the divisor. After five
 		  		// pings with one timeout and 100 ms in total, 100 / (4 + 1 - 1) = 25 ms.
-		  		average = (double)total / (count + 1 - timedout_average);
+		  		average = total / (count + 1 - timedout_average);
 		  		//for Real-Time Graph
 				colPing.Add((int)reply.RoundtripTime);
 			   	colAverage.Add(average);

@@ -1360,7 +1360,7 @@ namespace WinPing
                  txt[1] = "\n";
 				 // Splits at most 1000 times; with a longer list the 1000th element holds the rest
 				 // of the text. Blank lines are dropped.
-				 multi_list = (string[])textBox_URL.Text.Split(txt,1000,StringSplitOptions.RemoveEmptyEntries); 				
+				 multi_list = textBox_URL.Text.Split(txt,1000,StringSplitOptions.RemoveEmptyEntries); 				
 				}
 				catch
 				{}
@@ -1614,10 +1614,9 @@ namespace WinPing
 		{
 			try
 			{
-                List<string> temp_list = new List<string>();
                 // Reads Form1's committed list, not this dialog's copy. Entries set earlier in
                 // this dialog but not yet confirmed with OK are not shown.
-                temp_list = Form1.hostnameList;
+                List<string> temp_list = Form1.hostnameList;
 				string strTemp = "";
 				for (int i=0; i<Form1.hostnameList.Count; i++)
 				{
